@@ -1,0 +1,30 @@
+using System;
+
+namespace WeldaLio.Bo.Core
+{
+    /// <summary>
+    /// One published update as returned by the server.
+    /// </summary>
+    [Serializable]
+    public class ProductUpdateInfo
+    {
+        public ProductUpdateInfo()
+        {
+        }
+
+        public DateTime DatePublished { get; set; }
+
+        public string Version { get; set; }
+
+        public string VersionInternal { get; set; }
+
+        public string DownloadLink { get; set; }
+
+        public string Changes { get; set; }
+
+        /// <summary>
+        /// Whether installing this update starts a new trial.
+        /// </summary>
+        public bool NewTrial { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace WeldaLio.Bo.PluginsXml
+{
+	public enum PopupCloseBehavior
+	{
+		CloseWindow,
+		CloseSoftware
+	}
+
+	public enum PopupSupportType
+	{
+		Email,
+		WebPage
+	}
+}

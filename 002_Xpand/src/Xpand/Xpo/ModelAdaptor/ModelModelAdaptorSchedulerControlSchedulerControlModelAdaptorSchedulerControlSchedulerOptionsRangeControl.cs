@@ -1,0 +1,8 @@
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.Utils;
+using DevExpress.XtraScheduler;
+using Xpand.Persistent.Base.ModelAdapter;
+
+namespace Xpand.Xpo.ModelAdaptor{
+}
