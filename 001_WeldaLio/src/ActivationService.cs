@@ -7,6 +7,8 @@ using WeldaLio.Bo.Core.Request;
 using WeldaLio.Bo.Core.Response;
 using WeldaLio.Bo.PluginsXml;
 using WeldaLio.Constants;
+using RsaPublicKey = WeldaLio.Bo.Core.RsaPublicKey;
+using SymmetricKey = WeldaLio.Bo.Core.SymmetricKey;
 
 internal sealed class ActivationService
 {

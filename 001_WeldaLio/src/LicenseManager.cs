@@ -255,7 +255,7 @@ internal sealed class LicenseManager
 
             return true;
         }
-        if (clArgs.TryGetRenewArguments(out renewalCode, out licenseCode))
+        if (clArgs.TryGetRenewArguments(out licenseCode, out renewalCode))
         {
             renewalResponse = this.RenewLicense(renewalCode, licenseCode);
 
@@ -1403,7 +1403,7 @@ internal sealed class LicenseManager
     public void ShowTrialPopup()
     {
         // The popup type depends only on whether a trial is configured, not on its state.
-        this.showPopup((this.IsTrialEnabled() ? PopupType.NoLicenseAfterTrialAvailable : PopupType.NoLicenseAfterNoTrialAvailable));
+        this.showPopup((this.IsTrialEnabled() ? PopupType.TrialRegistrationDirectly : PopupType.RetailRegistrationDirectly));
     }
     public void ShowRenewalPopup()
     {

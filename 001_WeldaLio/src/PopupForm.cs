@@ -331,11 +331,11 @@ internal sealed partial class PopupForm : Form {
                 Status();
                 return true;
             case EventId.ID_OPEN_INTELLIPROTECTOR_SITE:
-                ShellLauncher.LauncherState.openUrl(Pars.AlmelixSupportWebSite);
+                ShellLauncher.TryOpenPath(Pars.AlmelixSupportWebSite);
                 return true;
             case EventId.ID_OPEN_SUPPORT:
                 if (protection.GetPopupsSettings().Support.SupportType == WeldaLio.Bo.PluginsXml.PopupSupportType.WebPage) {
-                    ShellLauncher.LauncherState.openUrl(protection.GetPopupsSettings().Support.SupportSource);
+                    ShellLauncher.TryOpenPath(protection.GetPopupsSettings().Support.SupportSource);
                 } else {
                     // For non-web support, the support source is appended to a fixed prefix and
                     // opened as a path.
@@ -389,7 +389,7 @@ internal sealed partial class PopupForm : Form {
                     MessageBox.Show(Pars.PurchaseLicenseAlert);
                     return true;
                 }
-                ShellLauncher.LauncherState.openUrl(protection.GetPopupsSettings().Purchases.Licenses);
+                ShellLauncher.TryOpenPath(protection.GetPopupsSettings().Purchases.Licenses);
                 return true;
             case EventId.ID_PURCHASE_RENEWAL_CODE:
                 //Open the purchase web page
@@ -397,13 +397,13 @@ internal sealed partial class PopupForm : Form {
                     MessageBox.Show(Pars.PurchaseRenewAlert);
                     return true;
                 }
-                ShellLauncher.LauncherState.openUrl(protection.GetPopupsSettings().Purchases.Renewals);
+                ShellLauncher.TryOpenPath(protection.GetPopupsSettings().Purchases.Renewals);
                 return true;
             case EventId.ID_OPEN_PRIVACY_POLICY:
-                ShellLauncher.LauncherState.openUrl(Pars.PrivacyPolicyUrl);
+                ShellLauncher.TryOpenPath(Pars.PrivacyPolicyUrl);
                 return true;
            case EventId.ID_OPEN_RESTORE_LICENSE:
-                ShellLauncher.LauncherState.openUrl(Pars.RestorePurchaseUrl);
+                ShellLauncher.TryOpenPath(Pars.RestorePurchaseUrl);
                 return true;
            case EventId.ID_PASTE_LICENSE_CODE:
                 if (Clipboard.ContainsText()) {
@@ -885,11 +885,11 @@ internal sealed partial class PopupForm : Form {
 
     /// <summary>
     /// Also runs from FormClosed, so closing the window by any means goes through these checks.
-    /// With UseAutoClosureTime the form simply closes. With any value other than the two tested,
+    /// With CloseWindow the form simply closes. With any value other than the two tested,
     /// nothing happens. Environment.Exit(0) ends the whole host process at once.
     /// </summary>
     private void Status() {
-        if (protection.GetPopupsSettings().HowToClose == WeldaLio.Bo.PluginsXml.PopupCloseBehavior.UseAutoClosureTime) {
+        if (protection.GetPopupsSettings().HowToClose == WeldaLio.Bo.PluginsXml.PopupCloseBehavior.CloseWindow) {
             Close();
             return;
         }

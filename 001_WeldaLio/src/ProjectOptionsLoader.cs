@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 
 using WeldaLio.Bo.Core;
 using WeldaLio.Bo.PluginsXml;
+using SymmetricKey = WeldaLio.Bo.Core.SymmetricKey;
 
 /// <summary>
 /// Setarile unei licente manuale.

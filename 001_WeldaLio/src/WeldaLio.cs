@@ -91,7 +91,7 @@ internal sealed class ProductUpdatesChecker
 
             // Only these two response codes are cached; other error responses are returned but
             // leave any earlier cache in place.
-            if (checkUpdatesResponse.ResponseCode == CheckUpdatesResponseCode.ResponseSuccess || checkUpdatesResponse.ResponseCode == CheckUpdatesResponseCode.NotAvailableInSubscription)
+            if (checkUpdatesResponse.ResponseCode == CheckUpdatesResponseCode.Ok || checkUpdatesResponse.ResponseCode == CheckUpdatesResponseCode.NotAvailableInSubscription)
             {
                   localCacheProductUpdateService.SaveProductUpdates(aesKey, localProductUpdates);
             }

@@ -26,5 +26,12 @@ namespace WeldaLio.Bo.Core
         /// Whether installing this update starts a new trial.
         /// </summary>
         public bool NewTrial { get; set; }
+
+        /// <summary>
+        /// Earliest and latest build dates this update applies to; null means no limit on that side.
+        /// </summary>
+        public DateTime? MinPlatformBuildDate { get; set; }
+
+        public DateTime? MaxPlatformBuildDate { get; set; }
     }
 }

@@ -1,0 +1,16 @@
+/// <summary>
+/// File extensions of the unpacked popups package: each popup is a page, with its window
+/// settings (PopupWindowSettings, XML) under the same name.
+/// </summary>
+internal static class ProtectionMarkerTwo
+{
+	public static string GetPopupExtension()
+	{
+		return ".html";
+	}
+
+	public static string GetSettingsExtension()
+	{
+		return ".xml";
+	}
+}
