@@ -3,10 +3,14 @@ using System.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.Xpo.DB;
 using IXRORIO.Module;
+using WeldaLio;
 
 namespace Security {
 	static class Program {
 		static void Main() {
+			AlmelixClient.Load();
+			AlmelixClient.Init();
+			Console.WriteLine("Licence: registered " + AlmelixClient.IsSoftwareRegistered() + ", trial active " + AlmelixClient.IsSoftwareActivated() + ", product version " + AlmelixClient.GetCurrentProductVersion());
 			var application = new XafApplication();
 			application.Modules.Add(new IXRORIOModule());
 			application.Setup();
