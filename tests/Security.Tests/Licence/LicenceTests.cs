@@ -208,5 +208,21 @@ namespace Security.Tests.Licence {
 			}
 			Assert.False(Directory.Exists(popups));
 		}
+
+		// The envelopes carry the encrypted key (344 characters), a body over 2048 characters and
+		// the transmission id whole: a field too short would cut them.
+		[Fact]
+		public void EnvelopesCarryKeyBodyAndIdWhole() {
+			var random = new Random(1);
+			byte[] key = new byte[256], body = new byte[3000];
+			random.NextBytes(key);
+			random.NextBytes(body);
+			Guid id = Guid.NewGuid();
+			Assert.True(MessageCodec.TryDecodeRequest(WeldaLio.Bo.RequestType.Renewal, MessageCodec.EncodeRequest(WeldaLio.Bo.RequestType.Renewal, key, body, id), out byte[] data, out byte[] sense, out Guid read));
+			Assert.Equal(new object[] { key, body, id }, new object[] { data, sense, read });
+			Assert.True(MessageCodec.TryDecodeMessage(WeldaLio.Bo.RequestType.Renewal, MessageCodec.EncodeMessage(WeldaLio.Bo.RequestType.Renewal, key, body), out data, out sense));
+			Assert.Equal(new object[] { key, body }, new object[] { data, sense });
+			Assert.False(MessageCodec.TryDecodeMessage(WeldaLio.Bo.RequestType.Activation, MessageCodec.EncodeMessage(WeldaLio.Bo.RequestType.Renewal, key, body), out data, out sense));
+		}
 	}
 }
