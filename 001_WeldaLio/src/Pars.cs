@@ -30,13 +30,13 @@ internal static class Pars
 	public const string HandlerRegisterLoadRenewalPathId = "renewal-path";
 
 	// Request files ({0}: the product name) and the file dialogs.
-	public const string DefaultActivationFile = "{0}_activation.xml";
-	public const string DefaultRegistrationFile = "{0}_registration.xml";
-	public const string DefaultRenewalFile = "{0}_renewal.xml";
+	public const string DefaultActivationFile = "{0}_activation.cert";
+	public const string DefaultRegistrationFile = "{0}_registration.cert";
+	public const string DefaultRenewalFile = "{0}_renewal.cert";
 	public const string SelectFileDialogHeader = "Save request";
 	public const string LoadFileDialogHeader = "Open response";
-	public const string SelectFileDialogFilter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
-	public const string SelectFileDialogExt = "xml";
+	public const string SelectFileDialogFilter = "Certificates (*.cert)|*.cert|All files (*.*)|*.*";
+	public const string SelectFileDialogExt = "cert";
 
 	// Messages.
 	public const string PurchaseLicenseAlert = "No purchase address is set for licenses.";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -11,6 +12,7 @@ namespace Security.Tests.Licence {
 	sealed class DialogCloser : IDisposable {
 		readonly string caption;
 		readonly Thread worker;
+		readonly HashSet<IntPtr> sent = new HashSet<IntPtr>();
 		volatile bool stop;
 		int closed;
 
@@ -20,7 +22,7 @@ namespace Security.Tests.Licence {
 			worker.Start();
 		}
 
-		/// <summary>Windows closed so far.</summary>
+		/// <summary>Windows closed so far (each asked once).</summary>
 		public int Closed => Volatile.Read(ref closed);
 
 		void Run() {
@@ -49,7 +51,7 @@ namespace Security.Tests.Licence {
 						continue;
 					string title = Marshal.PtrToStringAnsi(name);
 					XFree(name);
-					if (title == caption && SendClose(display, window, protocols, delete))
+					if (title == caption && !sent.Contains(window) && SendClose(display, window, protocols, delete) && sent.Add(window))
 						Interlocked.Increment(ref closed);
 				}
 			} finally {
@@ -88,9 +90,9 @@ namespace Security.Tests.Licence {
 				for (int i = 0; i < 256; i += 4)
 					Marshal.WriteInt32(xevent, i, 0);
 				Marshal.StructureToPtr(message, xevent, false);
-				int sent = XSendEvent(display, window, false, IntPtr.Zero, xevent);
+				int status = XSendEvent(display, window, false, IntPtr.Zero, xevent);
 				XFlush(display);
-				return sent != 0;
+				return status != 0;
 			} finally {
 				Marshal.FreeHGlobal(xevent);
 			}
