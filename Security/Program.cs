@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Model.Core;
 using DevExpress.Xpo.DB;
 using IXRORIO.Module;
 
@@ -8,11 +9,13 @@ namespace Security {
 	static class Program {
 		static void Main() {
 			var application = new XafApplication();
+			application.CreateModelApplication = ModelApplication.ModelApplication_CreateNode;
 			application.Modules.Add(new IXRORIOModule());
 			application.Setup();
 			ConnectionHelper.Connect(AutoCreateOption.DatabaseAndSchema);
 			application.UpdateDatabase();
 			Console.WriteLine("Modules set up: " + string.Join(", ", application.Modules.Select(m => m.GetType().Name)));
+			Console.WriteLine("Application model: " + string.Join(", ", ((ModelNode)application.Model).Nodes.Select(n => n.Id)));
 		}
 	}
 }

@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Updating;
 using DevExpress.Xpo;
 
@@ -31,6 +33,13 @@ namespace DevExpress.ExpressApp {
 
 	public class XafApplication {
 		public List<ModuleBase> Modules { get; } = new List<ModuleBase>();
+		/// <summary>Makes the application model's root node: the program hands in the project's ModelApplication factory.</summary>
+		public Func<ModelNodeInfo, string, ModelNode> CreateModelApplication { get; set; }
+		IModelApplication model;
+		/// <summary>The application model (null without a factory), built on first use with the child nodes its getters read.</summary>
+		public IModelApplication Model {
+			get { return model ?? (CreateModelApplication == null ? null : model = (IModelApplication)ModelApplicationBuilder.Build(CreateModelApplication)); }
+		}
 		/// <summary>Adds the modules that the added ones require, ahead of them, then sets each up in that order.</summary>
 		public void Setup() {
 			var ordered = new List<ModuleBase>();

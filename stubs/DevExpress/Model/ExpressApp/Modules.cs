@@ -115,8 +115,9 @@ namespace DevExpress.ExpressApp.Validation {
 		IModelValidation Validation { get; }
 	}
 	public interface IModelValidation : IModelNode {
-		IModelNode ErrorMessageTemplates { get; }
+		IModelValidationErrorMessageTemplates ErrorMessageTemplates { get; }
 	}
+	public interface IModelValidationErrorMessageTemplates : IModelNode { }
 	/// <summary>The default message templates of each rule kind, under the validation node's ErrorMessageTemplates.</summary>
 	public interface IModelValidationdDefaultErrorMessageTemplatesExtender : IModelNode {
 		IModelMessageTemplateRuleRegularExpression RuleRegularExpression { get; }
