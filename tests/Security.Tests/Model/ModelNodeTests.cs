@@ -61,7 +61,7 @@ namespace Security.Tests.Model {
 				foreach(PropertyInfo property in node.GetType().GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && p.Name != "Id"))
 					foreach(object value in Values(property.PropertyType)) {
 						property.SetValue(node, value);
-						Assert.True(value.Equals(property.GetValue(node)) && node.HasValue(property.Name), node.GetType().Name + "." + property.Name);
+						Assert.True(value.Equals(property.GetValue(node)) && value.Equals(node.GetValue<object>(property.Name)), node.GetType().Name + "." + property.Name);
 						count++;
 					}
 			Assert.True(count > 800, count.ToString());

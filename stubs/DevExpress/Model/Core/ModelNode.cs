@@ -21,11 +21,9 @@ namespace DevExpress.ExpressApp.Model.Core {
 		readonly List<ModelNode> nodes = new List<ModelNode>();
 
 		public ModelNode(ModelNodeInfo nodeInfo, string nodeId) {
-			NodeInfo = nodeInfo;
 			Id = nodeId;
 		}
 
-		public ModelNodeInfo NodeInfo { get; private set; }
 		public string Id { get; set; }
 		public ModelNode Parent { get; private set; }
 
@@ -59,10 +57,6 @@ namespace DevExpress.ExpressApp.Model.Core {
 
 		internal void RemoveNode(ModelNode node) {
 			if (nodes.Remove(node)) node.Parent = null;
-		}
-
-		public bool HasValue(string name) {
-			return values.ContainsKey(name);
 		}
 
 		public T GetValue<T>(string name) {
