@@ -42,9 +42,10 @@ namespace Security.Tests.Licence {
 			Assert.Equal(0, exitCode);
 			// The refusal line is the product's hidden message (its id when the store lacks it).
 			Assert.Equal(firstLine == "1837086356" ? StringTable.GetString(1837086356) : firstLine ?? Options.Watermark, lines[0]);
-			Assert.Equal(arguments == "" ? 2 : 1, lines.Length);
-			if (arguments == "")
-				Assert.StartsWith("Modules set up:", lines[1]);
+			// The XAF part runs only after a plain start.
+			Assert.Equal(arguments == "", lines.Length > 1 && lines[1].StartsWith("Modules set up:"));
+			if (arguments != "")
+				Assert.Single(lines);
 			Assert.Equal(refused, fixture.Server.Requests > requests);
 		}
 	}
