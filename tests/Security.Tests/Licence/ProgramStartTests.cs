@@ -44,6 +44,8 @@ namespace Security.Tests.Licence {
 			Assert.Equal(firstLine == "1837086356" ? StringTable.GetString(1837086356) : firstLine ?? Options.Watermark, lines[0]);
 			// The XAF part runs only after a plain start.
 			Assert.Equal(arguments == "", lines.Length > 1 && lines[1].StartsWith("Modules set up:"));
+			if (arguments == "")
+				Assert.Equal("Application model: Options, Validation", lines[2]);
 			if (arguments != "")
 				Assert.Single(lines);
 			Assert.Equal(refused, fixture.Server.Requests > requests);

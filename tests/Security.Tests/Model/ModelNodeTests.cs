@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using DevExpress.ExpressApp;
@@ -224,20 +223,10 @@ namespace Security.Tests.Model {
 		}
 	}
 
-	[Collection("Xpo")]
+	// The program's own output is checked by ProgramStartTests; here the model it builds, as Program joins it.
 	public class ProgramModelTests {
 		[Fact]
 		public void ProgramsApplicationExposesTheModelBuiltFromTheNodeClasses() {
-			var output = new StringWriter();
-			TextWriter console = Console.Out;
-			Console.SetOut(output);
-			try {
-				Type.GetType("Security.Program, Security").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-			}
-			finally {
-				Console.SetOut(console);
-			}
-			Assert.Contains("Application model: Options, Validation" + Environment.NewLine, output.ToString());
 			var application = new XafApplication { CreateModelApplication = ModelApplication.ModelApplication_CreateNode };
 			var model = Assert.IsType<ModelApplication>(application.Model);
 			Assert.Same(model, application.Model);
