@@ -40,7 +40,12 @@ internal sealed class FileHelper
             using (FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 contents = new byte[(int)fs.Length];
-                fs.Read(contents, 0, contents.Length);
+                int read = 0, n;
+                while (read < contents.Length && (n = fs.Read(contents, read, contents.Length - read)) > 0)
+                    read += n;
+                // A file cut short while it is read keeps only the bytes it still holds.
+                if (read < contents.Length)
+                    Array.Resize(ref contents, read);
             }
         }
         catch (Exception)

@@ -87,6 +87,9 @@ internal sealed class PopupInstaller : IDisposable
 	/// <returns>Exista sau nu.</returns>
 	public bool PopupExists(PopupType popupType)
 	{
+		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.InnerTextTwo);
+		if (!Directory.Exists(ldir) || Directory.GetDirectories(ldir).Length == 0)
+			return false;
 		string pwFile = GetPopupPath(popupType);
 		return File.Exists(pwFile);
 	}

@@ -16,11 +16,13 @@ internal sealed class ShellLauncher
 	{
 		try
 		{
-			Process p = new Process();
-			p.StartInfo.FileName = url;
-			p.StartInfo.UseShellExecute = true;
-			p.StartInfo.RedirectStandardOutput = false;
-			p.Start();
+			using (Process p = new Process())
+			{
+				p.StartInfo.FileName = url;
+				p.StartInfo.UseShellExecute = true;
+				p.StartInfo.RedirectStandardOutput = false;
+				p.Start();
+			}
 		}
 		catch (Exception ex)
 		{

@@ -429,7 +429,7 @@ internal sealed class GZipHelper
     /// </summary>
     public static bool DecompressFileToBytes(string sourceFile, out byte[] destinationBuffer)
     {
-        var stream = new FileStream(sourceFile, FileMode.Open);
+        using var stream = new FileStream(sourceFile, FileMode.Open);
         var gzStream = new GZipStream(stream, CompressionMode.Decompress, false);
         var destinationBuffferStream = new MemoryStream(0);
 
@@ -524,8 +524,9 @@ internal sealed class ThreadRunner : IDisposable
 
     /// <summary>
     /// Drains the stop queue from the front: each entry is aborted, then removed under the lock.
-    /// The count check and the read of the first entry run outside the lock, while StopAsync may
-    /// append under it. The thread ends as soon as the queue is empty.
+    /// The read of the first entry runs outside the lock, while StopAsync may append under it. The
+    /// thread ends when it finds the queue empty under the lock, and clears _threadHelper there so
+    /// that StopAsync starts a new helper for any later entry.
     /// </summary>
     void _helper()
     {
@@ -542,6 +543,12 @@ internal sealed class ThreadRunner : IDisposable
             }
             else
             {
+                lock (_threadInfos)
+                {
+                    if (_threadInfos.Count > 0)
+                        continue;
+                    _threadHelper = null;
+                }
                 break;
             }
         }
@@ -594,7 +601,7 @@ internal sealed class ThreadRunner : IDisposable
         _thread = new Thread(ts)
         {
             CurrentCulture = Thread.CurrentThread.CurrentCulture,
-            CurrentUICulture = Thread.CurrentThread.CurrentCulture,
+            CurrentUICulture = Thread.CurrentThread.CurrentUICulture,
             IsBackground = true
         };
         // The apartment state must be set before Start; PopupTask relies on this to get an STA

@@ -363,13 +363,15 @@ public class ModelClass : ModelNode, IModelClassDesignable, DevExpress.ExpressAp
 
     /// <summary>
     /// KeyProperty is inherited from the base class node rather than worked out by shared logic. A
-    /// class with no base class gets null, and a class that sets nothing picks up the nearest
-    /// ancestor that does. For example, with Order → Document → BaseObject where only BaseObject
-    /// sets "Oid", both Order and Document return "Oid".
+    /// class with no base class takes the key member of its type info (null when it has none), and a
+    /// class that sets nothing picks up the nearest ancestor that does. For example, with Order →
+    /// Document → BaseObject where only BaseObject sets "Oid", both Order and Document return "Oid".
     /// </summary>
     public string GetKeyPropertyCalculator() {
         IModelClass baseClass = BaseClass;
-        return baseClass == null ? null : baseClass.KeyProperty;
+        if (baseClass != null) return baseClass.KeyProperty;
+        ITypeInfo typeInfo = TypeInfo;
+        return typeInfo == null || typeInfo.KeyMember == null ? null : typeInfo.KeyMember.Name;
     }
 
     public static object GetStaticKeyPropertyCalculator(ModelNode node) {

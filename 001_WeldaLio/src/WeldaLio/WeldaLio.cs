@@ -351,7 +351,7 @@ namespace WeldaLio.Services
         /// </summary>
         /// <param name="objDate">Date value to transform.</param>
         /// <returns>Normalized date string.</returns>
-        public static string GetDateString(object objDate) { if (objDate == null) return null; return DateTime.SpecifyKind((DateTime)objDate, DateTimeKind.Unspecified).ToString(GetDateFormatString()); }
+        public static string GetDateString(object objDate) { if (objDate == null) return null; return DateTime.SpecifyKind((DateTime)objDate, DateTimeKind.Unspecified).ToString(GetDateFormatString(), System.Globalization.CultureInfo.InvariantCulture); }
 
         /// <summary>
         /// Returns the date format string.

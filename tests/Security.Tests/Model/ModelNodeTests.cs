@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Validation;
@@ -40,6 +41,10 @@ namespace Security.Tests.Model {
 		}
 		sealed class DetailView : ModelNode, IModelDetailView {
 			public DetailView() : base(Info, "DetailView") { }
+		}
+		sealed class KeyedType : ITypeInfo, IMemberInfo {
+			public IMemberInfo KeyMember { get { return this; } }
+			public string Name { get { return "ID"; } }
 		}
 
 		[Fact]
@@ -98,6 +103,11 @@ namespace Security.Tests.Model {
 			Assert.Equal("Code", order.KeyProperty);
 			Assert.Null(new ModelClass(Info, "Root").KeyProperty);
 			Assert.False(new ModelClass(Info, "Root").IsCloneable);
+			baseObject.KeyProperty = null;
+			document.KeyProperty = order.KeyProperty = null;
+			baseObject.SetValue<ITypeInfo>("TypeInfo", new KeyedType());
+			Assert.Equal("ID", baseObject.KeyProperty);
+			Assert.Equal("ID", order.KeyProperty);
 		}
 
 		[Theory]

@@ -64,8 +64,12 @@ namespace DevExpress.ExpressApp {
 
 namespace DevExpress.ExpressApp.DC {
 	public interface ITypesInfo { }
-	public interface ITypeInfo { }
-	public interface IMemberInfo { }
+	public interface ITypeInfo {
+		IMemberInfo KeyMember { get; }
+	}
+	public interface IMemberInfo {
+		string Name { get; }
+	}
 }
 
 namespace DevExpress.ExpressApp.Editors {
