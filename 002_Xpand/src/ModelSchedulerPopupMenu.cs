@@ -99,11 +99,10 @@ public class ModelSchedulerPopupMenu : ModelNode, IModelSchedulerPopupMenu {
         return new ModelSchedulerPopupMenu(nodeInfo, nodeId);
     }
     /// <summary>
-    /// Passes this node to the static Get_Menus. The cast always succeeds because this class
-    /// implements the interface.
+    /// Passes this node to the static Get_Menus.
     /// </summary>
     public IEnumerable<string> GetMenusCalculator() {
-        return ModelSchedulerPopupMenuDomainLogic.Get_Menus((IModelSchedulerPopupMenu)this);
+        return ModelSchedulerPopupMenuDomainLogic.Get_Menus(this);
     }
     /// <summary>
     /// Static entry point taking the base ModelNode. A node of another class makes the cast throw
