@@ -319,7 +319,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 			// property name. If the two spellings differ, writes land under one key and reads look
 			// up another, so a set value is never seen again.
 			get {
-				return ((System.Type)(this.GetValue<System.Type>("Type")));
+				return this.GetValue<System.Type>("Type");
 			}
 			set {
 				this.SetValue("Type", value);
@@ -336,7 +336,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 			"cKeyToken=b03f5f7f11d50a3a")]
 		public string ReminderCriteria {
 			get {
-				return ((string)(this.GetValue<string>("ReminderCriteria")));
+				return this.GetValue<string>("ReminderCriteria");
 			}
 			set {
 				this.SetValue("ReminderCriteria", value);
@@ -348,7 +348,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public bool DataStoreColumnCreated {
 			get {
-				return ((bool)(this.GetValue<bool>("DataStoreColumnCreated")));
+				return this.GetValue<bool>("DataStoreColumnCreated");
 			}
 			set {
 				this.SetValue("DataStoreColumnCreated", value);
@@ -356,7 +356,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		}
 		public bool IsCustom {
 			get {
-				return ((bool)(this.GetValue<bool>("IsCustom")));
+				return this.GetValue<bool>("IsCustom");
 			}
 			set {
 				this.SetValue("IsCustom", value);
@@ -367,7 +367,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public object Tag {
 			get {
-				return ((object)(this.GetValue<object>("Tag")));
+				return this.GetValue<object>("Tag");
 			}
 			set {
 				this.SetValue("Tag", value);
@@ -378,7 +378,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public System.Nullable<bool> CreatedAtDesignTime {
 			get {
-				return ((System.Nullable<bool>)(this.GetValue<System.Nullable<bool>>("CreatedAtDesignTime")));
+				return this.GetValue<System.Nullable<bool>>("CreatedAtDesignTime");
 			}
 			set {
 				this.SetValue("CreatedAtDesignTime", value);
@@ -393,7 +393,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 			"cKeyToken=b03f5f7f11d50a3a")]
 		public string Expression {
 			get {
-				return ((string)(this.GetValue<string>("Expression")));
+				return this.GetValue<string>("Expression");
 			}
 			set {
 				this.SetValue("Expression", value);
@@ -402,7 +402,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.DefaultValue(false)]
 		public bool IsCalculated {
 			get {
-				return ((bool)(this.GetValue<bool>("IsCalculated")));
+				return this.GetValue<bool>("IsCalculated");
 			}
 			set {
 				// Assigning this flag goes through ModelMemberExDomainLogic.Set_IsCalculated
@@ -418,7 +418,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public DevExpress.ExpressApp.Model.IModelClass ModelClass {
 			get {
-				return ((DevExpress.ExpressApp.Model.IModelClass)(this.GetValue<DevExpress.ExpressApp.Model.IModelClass>("ModelClass")));
+				return this.GetValue<DevExpress.ExpressApp.Model.IModelClass>("ModelClass");
 			}
 		}
 		/// <summary>
@@ -427,7 +427,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public System.Collections.Generic.IEnumerable<System.Type> PropertyEditorsType {
 			get {
-				return ((System.Collections.Generic.IEnumerable<System.Type>)(this.GetValue<System.Collections.Generic.IEnumerable<System.Type>>("PropertyEditorsType")));
+				return this.GetValue<System.Collections.Generic.IEnumerable<System.Type>>("PropertyEditorsType");
 			}
 		}
 		/// <summary>
@@ -436,13 +436,13 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public DevExpress.ExpressApp.DC.IMemberInfo MemberInfo {
 			get {
-				return ((DevExpress.ExpressApp.DC.IMemberInfo)(this.GetValue<DevExpress.ExpressApp.DC.IMemberInfo>("MemberInfo")));
+				return this.GetValue<DevExpress.ExpressApp.DC.IMemberInfo>("MemberInfo");
 			}
 		}
 		[System.ComponentModel.Category("Data")]
 		public string Name {
 			get {
-				return ((string)(this.GetValue<string>("Name")));
+				return this.GetValue<string>("Name");
 			}
 			set {
 				this.SetValue("Name", value);
@@ -453,7 +453,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Appearance")]
 		public System.Type PropertyEditorType {
 			get {
-				return ((System.Type)(this.GetValue<System.Type>("PropertyEditorType")));
+				return this.GetValue<System.Type>("PropertyEditorType");
 			}
 			set {
 				this.SetValue("PropertyEditorType", value);
@@ -466,7 +466,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Layout")]
 		public int Size {
 			get {
-				return ((int)(this.GetValue<int>("Size")));
+				return this.GetValue<int>("Size");
 			}
 			set {
 				this.SetValue("Size", value);
@@ -475,13 +475,13 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public DevExpress.ExpressApp.Model.AllowAdd AllowAdd {
 			get {
-				return ((DevExpress.ExpressApp.Model.AllowAdd)(this.GetValue<DevExpress.ExpressApp.Model.AllowAdd>("AllowAdd")));
+				return this.GetValue<DevExpress.ExpressApp.Model.AllowAdd>("AllowAdd");
 			}
 		}
 		[System.ComponentModel.Category("Data")]
 		public string DataSourceProperty {
 			get {
-				return ((string)(this.GetValue<string>("DataSourceProperty")));
+				return this.GetValue<string>("DataSourceProperty");
 			}
 			set {
 				this.SetValue("DataSourceProperty", value);
@@ -490,7 +490,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Data")]
 		public string DataSourceCriteriaProperty {
 			get {
-				return ((string)(this.GetValue<string>("DataSourceCriteriaProperty")));
+				return this.GetValue<string>("DataSourceCriteriaProperty");
 			}
 			set {
 				this.SetValue("DataSourceCriteriaProperty", value);
@@ -505,7 +505,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public System.Nullable<bool> IsVisibleInDetailView {
 			get {
-				return ((System.Nullable<bool>)(this.GetValue<System.Nullable<bool>>("IsVisibleInDetailView")));
+				return this.GetValue<System.Nullable<bool>>("IsVisibleInDetailView");
 			}
 		}
 		/// <summary>
@@ -516,13 +516,13 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public System.Nullable<bool> IsVisibleInLookupListView {
 			get {
-				return ((System.Nullable<bool>)(this.GetValue<System.Nullable<bool>>("IsVisibleInLookupListView")));
+				return this.GetValue<System.Nullable<bool>>("IsVisibleInLookupListView");
 			}
 		}
 		[System.ComponentModel.Category("Behavior")]
 		public System.Nullable<bool> IsVisibleInListView {
 			get {
-				return ((System.Nullable<bool>)(this.GetValue<System.Nullable<bool>>("IsVisibleInListView")));
+				return this.GetValue<System.Nullable<bool>>("IsVisibleInListView");
 			}
 		}
 		/// <summary>
@@ -533,7 +533,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public DevExpress.Persistent.Base.ImageEditorMode ListViewImageEditorMode {
 			get {
-				return ((DevExpress.Persistent.Base.ImageEditorMode)(this.GetValue<DevExpress.Persistent.Base.ImageEditorMode>("ListViewImageEditorMode")));
+				return this.GetValue<DevExpress.Persistent.Base.ImageEditorMode>("ListViewImageEditorMode");
 			}
 			set {
 				this.SetValue("ListViewImageEditorMode", value);
@@ -545,7 +545,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		{
 			get
 			{
-				return ((DevExpress.Persistent.Base.ImageEditorMode)(this.GetValue<DevExpress.Persistent.Base.ImageEditorMode>("DetailViewImageEditorMode")));
+				return this.GetValue<DevExpress.Persistent.Base.ImageEditorMode>("DetailViewImageEditorMode");
 			}
 			set
 			{
@@ -558,7 +558,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Layout")]
 		public int ListViewImageEditorCustomHeight {
 			get {
-				return ((int)(this.GetValue<int>("ListViewImageEditorCustomHeight")));
+				return this.GetValue<int>("ListViewImageEditorCustomHeight");
 			}
 			set {
 				this.SetValue("ListViewImageEditorCustomHeight", value);
@@ -570,7 +570,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Layout")]
 		public int DetailViewImageEditorFixedHeight {
 			get {
-				return ((int)(this.GetValue<int>("DetailViewImageEditorFixedHeight")));
+				return this.GetValue<int>("DetailViewImageEditorFixedHeight");
 			}
 			set {
 				this.SetValue("DetailViewImageEditorFixedHeight", value);
@@ -579,7 +579,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Layout")]
 		public int DetailViewImageEditorFixedWidth {
 			get {
-				return ((int)(this.GetValue<int>("DetailViewImageEditorFixedWidth")));
+				return this.GetValue<int>("DetailViewImageEditorFixedWidth");
 			}
 			set {
 				this.SetValue("DetailViewImageEditorFixedWidth", value);
@@ -588,7 +588,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public DevExpress.ExpressApp.Model.GroupInterval GroupInterval {
 			get {
-				return ((DevExpress.ExpressApp.Model.GroupInterval)(this.GetValue<DevExpress.ExpressApp.Model.GroupInterval>("GroupInterval")));
+				return this.GetValue<DevExpress.ExpressApp.Model.GroupInterval>("GroupInterval");
 			}
 			set {
 				this.SetValue("GroupInterval", value);
@@ -600,7 +600,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Format")]
 		public string EditMask {
 			get {
-				return ((string)(this.GetValue<string>("EditMask")));
+				return this.GetValue<string>("EditMask");
 			}
 			set {
 				this.SetValue("EditMask", value);
@@ -609,7 +609,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Format")]
 		public DevExpress.ExpressApp.Editors.EditMaskType EditMaskType {
 			get {
-				return ((DevExpress.ExpressApp.Editors.EditMaskType)(this.GetValue<DevExpress.ExpressApp.Editors.EditMaskType>("EditMaskType")));
+				return this.GetValue<DevExpress.ExpressApp.Editors.EditMaskType>("EditMaskType");
 			}
 			set {
 				this.SetValue("EditMaskType", value);
@@ -618,7 +618,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public bool IsPassword {
 			get {
-				return ((bool)(this.GetValue<bool>("IsPassword")));
+				return this.GetValue<bool>("IsPassword");
 			}
 			set {
 				this.SetValue("IsPassword", value);
@@ -627,7 +627,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Format")]
 		public string DisplayFormat {
 			get {
-				return ((string)(this.GetValue<string>("DisplayFormat")));
+				return this.GetValue<string>("DisplayFormat");
 			}
 			set {
 				this.SetValue("DisplayFormat", value);
@@ -639,7 +639,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Localizable(true)]
 		public string Caption {
 			get {
-				return ((string)(this.GetValue<string>("Caption")));
+				return this.GetValue<string>("Caption");
 			}
 			set {
 				this.SetValue("Caption", value);
@@ -648,7 +648,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Layout")]
 		public int RowCount {
 			get {
-				return ((int)(this.GetValue<int>("RowCount")));
+				return this.GetValue<int>("RowCount");
 			}
 			set {
 				this.SetValue("RowCount", value);
@@ -657,7 +657,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public bool AllowEdit {
 			get {
-				return ((bool)(this.GetValue<bool>("AllowEdit")));
+				return this.GetValue<bool>("AllowEdit");
 			}
 			set {
 				this.SetValue("AllowEdit", value);
@@ -666,7 +666,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Data")]
 		public string LookupProperty {
 			get {
-				return ((string)(this.GetValue<string>("LookupProperty")));
+				return this.GetValue<string>("LookupProperty");
 			}
 			set {
 				this.SetValue("LookupProperty", value);
@@ -675,7 +675,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Data")]
 		public DevExpress.Persistent.Base.DataSourcePropertyIsNullMode DataSourcePropertyIsNullMode {
 			get {
-				return ((DevExpress.Persistent.Base.DataSourcePropertyIsNullMode)(this.GetValue<DevExpress.Persistent.Base.DataSourcePropertyIsNullMode>("DataSourcePropertyIsNullMode")));
+				return this.GetValue<DevExpress.Persistent.Base.DataSourcePropertyIsNullMode>("DataSourcePropertyIsNullMode");
 			}
 			set {
 				this.SetValue("DataSourcePropertyIsNullMode", value);
@@ -687,7 +687,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Data")]
 		public string DataSourcePropertyIsNullCriteria {
 			get {
-				return ((string)(this.GetValue<string>("DataSourcePropertyIsNullCriteria")));
+				return this.GetValue<string>("DataSourcePropertyIsNullCriteria");
 			}
 			set {
 				this.SetValue("DataSourcePropertyIsNullCriteria", value);
@@ -699,7 +699,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Data")]
 		public string DataSourceCriteria {
 			get {
-				return ((string)(this.GetValue<string>("DataSourceCriteria")));
+				return this.GetValue<string>("DataSourceCriteria");
 			}
 			set {
 				this.SetValue("DataSourceCriteria", value);
@@ -713,7 +713,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Appearance")]
 		public string CaptionForTrue {
 			get {
-				return ((string)(this.GetValue<string>("CaptionForTrue")));
+				return this.GetValue<string>("CaptionForTrue");
 			}
 			set {
 				this.SetValue("CaptionForTrue", value);
@@ -726,7 +726,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Appearance")]
 		public string CaptionForFalse {
 			get {
-				return ((string)(this.GetValue<string>("CaptionForFalse")));
+				return this.GetValue<string>("CaptionForFalse");
 			}
 			set {
 				this.SetValue("CaptionForFalse", value);
@@ -738,7 +738,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Appearance")]
 		public string ImageForTrue {
 			get {
-				return ((string)(this.GetValue<string>("ImageForTrue")));
+				return this.GetValue<string>("ImageForTrue");
 			}
 			set {
 				this.SetValue("ImageForTrue", value);
@@ -750,7 +750,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Appearance")]
 		public string ImageForFalse {
 			get {
-				return ((string)(this.GetValue<string>("ImageForFalse")));
+				return this.GetValue<string>("ImageForFalse");
 			}
 			set {
 				this.SetValue("ImageForFalse", value);
@@ -763,7 +763,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.DefaultValue(DevExpress.Persistent.Base.ImageSizeMode.Zoom)]
 		public DevExpress.Persistent.Base.ImageSizeMode ImageSizeMode {
 			get {
-				return ((DevExpress.Persistent.Base.ImageSizeMode)(this.GetValue<DevExpress.Persistent.Base.ImageSizeMode>("ImageSizeMode")));
+				return this.GetValue<DevExpress.Persistent.Base.ImageSizeMode>("ImageSizeMode");
 			}
 			set {
 				this.SetValue("ImageSizeMode", value);
@@ -773,7 +773,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Data")]
 		public string PredefinedValues {
 			get {
-				return ((string)(this.GetValue<string>("PredefinedValues")));
+				return this.GetValue<string>("PredefinedValues");
 			}
 			set {
 				this.SetValue("PredefinedValues", value);
@@ -782,7 +782,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public DevExpress.Persistent.Base.LookupEditorMode LookupEditorMode {
 			get {
-				return ((DevExpress.Persistent.Base.LookupEditorMode)(this.GetValue<DevExpress.Persistent.Base.LookupEditorMode>("LookupEditorMode")));
+				return this.GetValue<DevExpress.Persistent.Base.LookupEditorMode>("LookupEditorMode");
 			}
 			set {
 				this.SetValue("LookupEditorMode", value);
@@ -791,7 +791,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public bool ImmediatePostData {
 			get {
-				return ((bool)(this.GetValue<bool>("ImmediatePostData")));
+				return this.GetValue<bool>("ImmediatePostData");
 			}
 			set {
 				this.SetValue("ImmediatePostData", value);
@@ -804,7 +804,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.DefaultValue("")]
 		public string ToolTip {
 			get {
-				return ((string)(this.GetValue<string>("ToolTip")));
+				return this.GetValue<string>("ToolTip");
 			}
 			set {
 				this.SetValue("ToolTip", value);
@@ -816,7 +816,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		/// </summary>
 		public bool DataStoreForeignKeyCreated {
 			get {
-				return ((bool)(this.GetValue<bool>("DataStoreForeignKeyCreated")));
+				return this.GetValue<bool>("DataStoreForeignKeyCreated");
 			}
 			set {
 				this.SetValue("DataStoreForeignKeyCreated", value);
@@ -826,7 +826,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.DefaultValue("")]
 		public string ToolTipTitle {
 			get {
-				return ((string)(this.GetValue<string>("ToolTipTitle")));
+				return this.GetValue<string>("ToolTipTitle");
 			}
 			set {
 				this.SetValue("ToolTipTitle", value);
@@ -839,7 +839,7 @@ using Xpand.Persistent.Base.RuntimeMembers.Model;
 		[System.ComponentModel.Category("Behavior")]
 		public DevExpress.Utils.ToolTipIconType ToolTipIconType {
 			get {
-				return ((DevExpress.Utils.ToolTipIconType)(this.GetValue<DevExpress.Utils.ToolTipIconType>("ToolTipIconType")));
+				return this.GetValue<DevExpress.Utils.ToolTipIconType>("ToolTipIconType");
 			}
 			set {
 				this.SetValue("ToolTipIconType", value);
