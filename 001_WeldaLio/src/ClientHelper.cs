@@ -9,14 +9,14 @@ using System.Text;
 internal static class ClientHelper
 {
 	[DllImport("kernel32.dll", EntryPoint = "LoadLibraryA", CharSet = CharSet.Ansi, SetLastError = true)]
-	private static extern IntPtr LoadLibrary(string fileName);
+	public static extern IntPtr LoadLibrary(string fileName);
 
 	[DllImport("kernel32.dll", EntryPoint = "GetProcAddress", CharSet = CharSet.Ansi, SetLastError = true)]
-	private static extern IntPtr GetProcAddress(IntPtr module, string procName);
+	public static extern IntPtr GetProcAddress(IntPtr module, string procName);
 
 	[DllImport("kernel32.dll", EntryPoint = "FreeLibrary", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.Bool)]
-	private static extern bool FreeLibrary(IntPtr module);
+	public static extern bool FreeLibrary(IntPtr module);
 
 	[DllImport("kernel32.dll", EntryPoint = "GetVolumeInformationA", CharSet = CharSet.Ansi, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.Bool)]
@@ -28,30 +28,6 @@ internal static class ClientHelper
 	[DllImport("kernel32.dll", EntryPoint = "SetConsoleOutputCP", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.Bool)]
 	private static extern bool SetConsoleOutputCP(uint codePage);
-
-	/// <summary>
-	/// LoadLibrary: the module's handle, or IntPtr.Zero.
-	/// </summary>
-	public static IntPtr fa(string fileName)
-	{
-		return LoadLibrary(fileName);
-	}
-
-	/// <summary>
-	/// GetProcAddress: the function's address in the module, or IntPtr.Zero.
-	/// </summary>
-	public static IntPtr fa(IntPtr module, string procName)
-	{
-		return GetProcAddress(module, procName);
-	}
-
-	/// <summary>
-	/// FreeLibrary.
-	/// </summary>
-	public static bool fa(IntPtr module)
-	{
-		return FreeLibrary(module);
-	}
 
 	/// <summary>
 	/// Sets the console's output code page; -1 keeps the default (the OEM code page).

@@ -71,7 +71,7 @@ internal sealed class NativeModuleLoader : IDisposable
             return false;
         }
 
-        _moduleHandle = ClientHelper.fa(path);
+        _moduleHandle = ClientHelper.LoadLibrary(path);
         if (_moduleHandle == IntPtr.Zero)
         {
             Environment.Exit(0);
@@ -82,7 +82,7 @@ internal sealed class NativeModuleLoader : IDisposable
 
     private IntPtr GetFunction(string functionName)
     {
-        IntPtr function = ClientHelper.fa(_moduleHandle, functionName);
+        IntPtr function = ClientHelper.GetProcAddress(_moduleHandle, functionName);
         if (function == IntPtr.Zero)
         {
             Environment.Exit(0);
@@ -290,7 +290,7 @@ internal sealed class NativeModuleLoader : IDisposable
             return;
         }
 
-        ClientHelper.fa(_moduleHandle);
+        ClientHelper.FreeLibrary(_moduleHandle);
         _moduleHandle = IntPtr.Zero;
     }
     #endregion
