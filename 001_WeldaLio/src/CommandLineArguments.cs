@@ -62,7 +62,7 @@ internal sealed class CommandLineArguments
 		{
 			// The four constants together form a format string whose placeholder takes the option
 			// name.
-			string str = String.Format( WeldaLio.Constants.ci.cj + WeldaLio.Constants.ci.ck + WeldaLio.Constants.ci.cl + WeldaLio.Constants.ci.cm, ( (CommandOption)i ).ToString() );
+			string str = String.Format( WeldaLio.Constants.CommandOptionFormat.Slash + WeldaLio.Constants.CommandOptionFormat.PlaceholderStart + WeldaLio.Constants.CommandOptionFormat.PlaceholderIndex + WeldaLio.Constants.CommandOptionFormat.PlaceholderEnd, ( (CommandOption)i ).ToString() );
 			if ( String.Compare( cmdStr, str, StringComparison.InvariantCultureIgnoreCase ) == 0 )
 				return true;
 		}
@@ -116,7 +116,7 @@ internal sealed class CommandLineArguments
 		// Unlike HasKnownCommand there is no length check, so with no argument this throws
 		// IndexOutOfRangeException.
 		string cmdStr = _args[1];
-		string str = String.Format( WeldaLio.Constants.ci.cj + WeldaLio.Constants.ci.ck + WeldaLio.Constants.ci.cl + WeldaLio.Constants.ci.cm, processName.ToString() );
+		string str = String.Format( WeldaLio.Constants.CommandOptionFormat.Slash + WeldaLio.Constants.CommandOptionFormat.PlaceholderStart + WeldaLio.Constants.CommandOptionFormat.PlaceholderIndex + WeldaLio.Constants.CommandOptionFormat.PlaceholderEnd, processName.ToString() );
 		if ( String.Compare( cmdStr, str, StringComparison.InvariantCultureIgnoreCase ) == 0 )
 			return true;
 
@@ -131,7 +131,7 @@ internal sealed class CommandLineArguments
 	{
 		licenceCode = string.Empty;
 		string cmdStr = _args[1];
-		string str = String.Format( WeldaLio.Constants.ci.cj + WeldaLio.Constants.ci.ck + WeldaLio.Constants.ci.cl + WeldaLio.Constants.ci.cm, processName.ToString() );
+		string str = String.Format( WeldaLio.Constants.CommandOptionFormat.Slash + WeldaLio.Constants.CommandOptionFormat.PlaceholderStart + WeldaLio.Constants.CommandOptionFormat.PlaceholderIndex + WeldaLio.Constants.CommandOptionFormat.PlaceholderEnd, processName.ToString() );
 		if ( String.Compare( cmdStr, str, StringComparison.InvariantCultureIgnoreCase ) == 0 )
 		{
 			// A matching register command must be followed by the license code, or this indexing
@@ -154,7 +154,7 @@ internal sealed class CommandLineArguments
 		renewalIdentifier = string.Empty;
 
 		string cmdStr = _args[1];
-		string str = String.Format( WeldaLio.Constants.ci.cj + WeldaLio.Constants.ci.ck + WeldaLio.Constants.ci.cl + WeldaLio.Constants.ci.cm, processName.ToString() );
+		string str = String.Format( WeldaLio.Constants.CommandOptionFormat.Slash + WeldaLio.Constants.CommandOptionFormat.PlaceholderStart + WeldaLio.Constants.CommandOptionFormat.PlaceholderIndex + WeldaLio.Constants.CommandOptionFormat.PlaceholderEnd, processName.ToString() );
 
 		if ( String.Compare( cmdStr, str, StringComparison.InvariantCultureIgnoreCase ) == 0 )
 		{

@@ -4,11 +4,11 @@ namespace WeldaLio.Constants
 	/// Pieces of the command-line option format: joined they give "/{0}", where {0} takes the
 	/// option's name (for example "/ALMELIXVersion").
 	/// </summary>
-	internal static class ci
+	internal static class CommandOptionFormat
 	{
-		public const string cj = "/";
-		public const string ck = "{";
-		public const string cl = "0";
-		public const string cm = "}";
+		public const string Slash = "/";
+		public const string PlaceholderStart = "{";
+		public const string PlaceholderIndex = "0";
+		public const string PlaceholderEnd = "}";
 	}
 }
