@@ -55,7 +55,7 @@ internal sealed class PopupInstaller : IDisposable
 	/// <returns>Numele fisierului cu extensia.</returns>
 	public static string GetPopupFileName(PopupType popupType)
 	{
-		return GetPopupFileNames()[(int)popupType] + ProtectionMarkerTwo.GetPopupExtension();
+		return GetPopupFileNames()[(int)popupType] + PopupFileExtensions.GetPopupExtension();
 	}
 
 	/// <summary>
@@ -143,7 +143,7 @@ internal sealed class PopupInstaller : IDisposable
 		string[] projDirs = Directory.GetDirectories(ldir);
 
 		string lwdir = Path.Combine(projDirs[0], Path.Combine(ProtectedConstants.LookupConstants.InnerTextFive, Path.Combine(this.language, ProtectedConstants.LookupConstants.InnerTextThree)));
-		string popupFile = Path.Combine(lwdir, GetPopupFileNames()[(int)popupType] + ProtectionMarkerTwo.GetSettingsExtension());
+		string popupFile = Path.Combine(lwdir, GetPopupFileNames()[(int)popupType] + PopupFileExtensions.GetSettingsExtension());
 
 		PopupSettingsFile suArchiveDefaultSettings = new PopupSettingsFile(popupFile);
 		PopupWindowSettings popupSettings = suArchiveDefaultSettings.LoadSettings();

@@ -2,7 +2,7 @@
 /// File extensions of the unpacked popups package: each popup is a page, with its window
 /// settings (PopupWindowSettings, XML) under the same name.
 /// </summary>
-internal static class ProtectionMarkerTwo
+internal static class PopupFileExtensions
 {
 	public static string GetPopupExtension()
 	{
