@@ -96,7 +96,7 @@ internal sealed class ActivationService
         SymmetricKey aesEncryptionKey = ConfigMapper.MapSymmetricKey(_poComSupport.AesEncryptionKey); 
 
         // Store the local rsa key
-        LocalRsaKeyStore requestCreator = new LocalRsaKeyStore(_poComSupport.PlatformType, _poComSupport.Version, ProtectedStrings.TextSeven);
+        LocalRsaKeyStore requestCreator = new LocalRsaKeyStore(_poComSupport.PlatformType, _poComSupport.Version, ProtectedStrings.ActivationKeyFileName);
 
         // The saved key carries the current bindings, so the answer must be read on the same
         // machine.
@@ -146,7 +146,7 @@ internal sealed class ActivationService
         PlatformBindings kBindings = new PlatformBindingsBuilder().GetBindings(_poComSupport.PlatformType);
 
         // Retrieve the local rsa key (from cache)
-        var serverAes = new LocalRsaKeyStore(_poComSupport.PlatformType, _poComSupport.Version, ProtectedStrings.TextSeven);
+        var serverAes = new LocalRsaKeyStore(_poComSupport.PlatformType, _poComSupport.Version, ProtectedStrings.ActivationKeyFileName);
         if (!serverAes.FileExists())
         {
             return null;

@@ -11,7 +11,7 @@ internal sealed class ActivationStore : LocalFileStore
     public ActivationStore(PlatformType type, System.Guid version)
     {
         string pathToOptions = AppDataPaths.GetPlatformDirectory(type, version);
-        InitializePath(System.IO.Path.Combine(pathToOptions, ProtectedStrings.TextTwo));
+        InitializePath(System.IO.Path.Combine(pathToOptions, ProtectedStrings.ActivationFileName));
     }
 
     private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(LocalActivation));

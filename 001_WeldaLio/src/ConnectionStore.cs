@@ -21,7 +21,7 @@ internal sealed class ConnectionStore : LocalFileStore
 	{
 		string baseDir = AppDataPaths.GetPlatformDirectory(platformType, projectId);
 
-		InitializePath(Path.Combine(baseDir, ProtectedStrings.TextOne));
+		InitializePath(Path.Combine(baseDir, ProtectedStrings.ConnectionsFileName));
 	}
 
 	#endregion

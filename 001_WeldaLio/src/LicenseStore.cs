@@ -12,7 +12,7 @@ internal sealed class LicenseStore : LocalFileStore
     public LicenseStore(PlatformType type, System.Guid version)
     {
         string pathToOptions = AppDataPaths.GetPlatformDirectory(type, version);
-        InitializePath(System.IO.Path.Combine(pathToOptions, ProtectedStrings.TextFour));
+        InitializePath(System.IO.Path.Combine(pathToOptions, ProtectedStrings.LicenseValidationFileName));
     }
     #endregion
 

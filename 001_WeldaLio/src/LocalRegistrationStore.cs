@@ -20,7 +20,7 @@ internal sealed class LocalRegistrationStore : LocalFileStore
 	{
 		string baseDir = AppDataPaths.GetPlatformDirectory(platformType, projectId);
 
-		InitializePath(Path.Combine(baseDir, ProtectedStrings.TextThree));
+		InitializePath(Path.Combine(baseDir, ProtectedStrings.RegistrationFileName));
 	}
 
 	#endregion

@@ -12,7 +12,7 @@ internal sealed class ProductUpdatesStore : LocalFileStore
     public ProductUpdatesStore(PlatformType type, System.Guid version)
     {
         string pathToOptions = AppDataPaths.GetPlatformDirectory(type, version);
-        InitializePath(System.IO.Path.Combine(pathToOptions, ProtectedStrings.TextFive));
+        InitializePath(System.IO.Path.Combine(pathToOptions, ProtectedStrings.ProductUpdatesFileName));
     }
     #endregion
 

@@ -11,21 +11,21 @@ using ProjectOptionsManualProtection = WeldaLio.Bo.PluginsXml.ProjectOptionsManu
 
 internal sealed class ProtectedStrings
 {
-      public static string TextOne = StringTable.np(1837084188);
+      public static string ConnectionsFileName = StringTable.np(1837084188);
 
-      public static string TextTwo = StringTable.np(1837084261);
+      public static string ActivationFileName = StringTable.np(1837084261);
 
-      public static string TextThree = StringTable.np(1837084334);
+      public static string RegistrationFileName = StringTable.np(1837084334);
 
-      public static string TextFour = StringTable.np(1837084407);
+      public static string LicenseValidationFileName = StringTable.np(1837084407);
 
-      public static string TextFive = StringTable.np(1837084464);
+      public static string ProductUpdatesFileName = StringTable.np(1837084464);
 
-      public static string TextSix = StringTable.np(1837084537);
+      public static string RegistrationKeyFileName = StringTable.np(1837084537);
 
-      public static string TextSeven = StringTable.np(1837084610);
+      public static string ActivationKeyFileName = StringTable.np(1837084610);
 
-      public static string TextEight = StringTable.np(1837083659);
+      public static string RenewalKeyFileName = StringTable.np(1837083659);
 }
 
 internal sealed class ProductUpdatesChecker
@@ -625,7 +625,7 @@ internal sealed class LicenseRegistrar
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
             // The store name given here must match the one used in RegisterFromBytes, or the saved
             // key cannot be found when the offline response is loaded.
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextSix);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RegistrationKeyFileName);
             localRsaKeyStore.SaveRsaKey(aesKey, new LocalRsaKey(clientKey, currentPlatformBindings));
             RijndaelCipher cipher = new RijndaelCipher();
             SymmetricKey requestBodyAesKey = cipher.GetKey();
@@ -656,7 +656,7 @@ internal sealed class LicenseRegistrar
             PlatformBindingsBuilder platformBindingsService = new PlatformBindingsBuilder();
             PlatformBindings currentPlatformBindings = platformBindingsService.GetBindings(this.projectOptions.PlatformType);
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextSix);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RegistrationKeyFileName);
             // Without a key saved by BuildRegistrationRequest on this machine no offline response
             // can be decrypted, so the result is null.
             if (!localRsaKeyStore.FileExists())
@@ -857,7 +857,7 @@ internal sealed class LicenseRenewer
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
             // Renewal keeps its pending key under its own store name, apart from registration, so
             // an offline registration and an offline renewal can be pending at the same time.
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextEight);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RenewalKeyFileName);
             localRsaKeyStore.SaveRsaKey(aesKey, new LocalRsaKey(clientKey, currentPlatformBindings));
             RijndaelCipher cipher = new RijndaelCipher();
             SymmetricKey requestBodyAesKey = cipher.GetKey();
@@ -884,7 +884,7 @@ internal sealed class LicenseRenewer
             PlatformBindingsBuilder platformBindingsService = new PlatformBindingsBuilder();
             PlatformBindings currentPlatformBindings = platformBindingsService.GetBindings(this.projectOptions.PlatformType);
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextEight);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RenewalKeyFileName);
             if (!localRsaKeyStore.FileExists())
             {
                   return null;

@@ -165,7 +165,7 @@ namespace Security.Tests.Licence {
 		[InlineData("renewal")]
 		public void OfflineRequestIsWrittenWithItsPendingKeyAndOnlyAResponseIsAccepted(string kind) {
 			string request = Temp(kind);
-			string keyName = kind == "activation" ? ProtectedStrings.TextSeven : kind == "registration" ? ProtectedStrings.TextSix : ProtectedStrings.TextEight;
+			string keyName = kind == "activation" ? ProtectedStrings.ActivationKeyFileName : kind == "registration" ? ProtectedStrings.RegistrationKeyFileName : ProtectedStrings.RenewalKeyFileName;
 			var keys = new LocalRsaKeyStore(Options.PlatformType, Options.Version, keyName);
 			try {
 				int created = kind == "activation" ? (int)AlmelixClient.CreateActivationRequestCertificate(request)
