@@ -27,7 +27,7 @@ internal sealed class AppDataPaths
         {
             case PlatformType.WindowsDesktop:
             case PlatformType.WindowsUser:
-                versionFolder = string.Format(ProtectedConstants.TextTen, version.ToString("N"));
+                versionFolder = string.Format(ProtectedConstants.VersionFolderFormat, version.ToString("N"));
                 break;
             case PlatformType.WindowsU3:
                 versionFolder = string.Empty;
@@ -48,7 +48,7 @@ internal sealed class AppDataPaths
     public static string GetDataDirectory(PlatformType type, Guid version)
     {
         string platformDirectory = GetPlatformDirectory(type, version);
-        string path = Path.Combine(platformDirectory, ProtectedConstants.LookupConstants.InnerTextOne);
+        string path = Path.Combine(platformDirectory, ProtectedConstants.LookupConstants.DataFolderName);
         if (!Directory.Exists(path))
         {
             Directory.CreateDirectory(path);
@@ -64,13 +64,13 @@ internal sealed class AppDataPaths
         switch (type)
         {
             case PlatformType.WindowsDesktop:
-                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ProtectedConstants.TextNine);
+                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ProtectedConstants.BaseFolderName);
                 break;
             case PlatformType.WindowsUser:
-                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ProtectedConstants.TextNine);
+                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ProtectedConstants.BaseFolderName);
                 break;
             case PlatformType.WindowsU3:
-                path = Path.Combine(GetExecutableDirectory(), ProtectedConstants.TextNine);
+                path = Path.Combine(GetExecutableDirectory(), ProtectedConstants.BaseFolderName);
                 break;
         }
 

@@ -87,7 +87,7 @@ internal sealed class PopupInstaller : IDisposable
 	/// <returns>Exista sau nu.</returns>
 	public bool PopupExists(PopupType popupType)
 	{
-		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.InnerTextTwo);
+		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.ProjectsFolderName);
 		if (!Directory.Exists(ldir) || Directory.GetDirectories(ldir).Length == 0)
 			return false;
 		string pwFile = GetPopupPath(popupType);
@@ -101,10 +101,10 @@ internal sealed class PopupInstaller : IDisposable
 	/// <returns>Calea fisierului popup.</returns>
 	public string GetPopupPath(PopupType popupType)
 	{
-		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.InnerTextTwo);
+		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.ProjectsFolderName);
 		string[] projDirs = Directory.GetDirectories(ldir);
 
-		string lfile = Path.Combine(projDirs[0], Path.Combine(ProtectedConstants.LookupConstants.InnerTextFive, this.language));
+		string lfile = Path.Combine(projDirs[0], Path.Combine(ProtectedConstants.LookupConstants.LanguagesFolderName, this.language));
 
 		return Path.Combine(lfile, GetPopupFileName(popupType));
 	}
@@ -139,10 +139,10 @@ internal sealed class PopupInstaller : IDisposable
 	/// <returns>Dimensiunea clienta a window-ului.</returns>
 	public Size GetPopupSize(PopupType popupType)
 	{
-		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.InnerTextTwo);
+		string ldir = Path.Combine(popupsDir, ProtectedConstants.LookupConstants.ProjectsFolderName);
 		string[] projDirs = Directory.GetDirectories(ldir);
 
-		string lwdir = Path.Combine(projDirs[0], Path.Combine(ProtectedConstants.LookupConstants.InnerTextFive, Path.Combine(this.language, ProtectedConstants.LookupConstants.InnerTextThree)));
+		string lwdir = Path.Combine(projDirs[0], Path.Combine(ProtectedConstants.LookupConstants.LanguagesFolderName, Path.Combine(this.language, ProtectedConstants.LookupConstants.WindowSettingsFolderName)));
 		string popupFile = Path.Combine(lwdir, GetPopupFileNames()[(int)popupType] + PopupFileExtensions.GetSettingsExtension());
 
 		PopupSettingsFile suArchiveDefaultSettings = new PopupSettingsFile(popupFile);

@@ -402,20 +402,20 @@ internal static class ProtectedConstants
 {
       public sealed class LookupConstants
       {
-            public static string InnerTextOne = StringTable.np(1837083732);
+            public static string DataFolderName = StringTable.np(1837083732);
 
-            public static string InnerTextTwo = StringTable.np(1837083751);
+            public static string ProjectsFolderName = StringTable.np(1837083751);
 
-            public static string InnerTextThree = StringTable.np(1837083755);
+            public static string WindowSettingsFolderName = StringTable.np(1837083755);
 
             public static string InnerTextFour = StringTable.np(1837083772);
 
-            public static string InnerTextFive = StringTable.np(1837083791);
+            public static string LanguagesFolderName = StringTable.np(1837083791);
       }
 
-      public static string TextNine = StringTable.np(1837083807);
+      public static string BaseFolderName = StringTable.np(1837083807);
 
-      public static string TextTen = StringTable.np(1837083819);
+      public static string VersionFolderFormat = StringTable.np(1837083819);
 }
 
 internal sealed class RemoteServicesFetcher

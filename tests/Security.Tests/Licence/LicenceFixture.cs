@@ -19,7 +19,7 @@ namespace Security.Tests.Licence {
 	public sealed class LicenceFixture : IDisposable {
 		public static readonly ProjectOptionsManualProtection Options = ProjectOptionsLoader.LoadDefaultProjectOptions();
 		public static readonly SymmetricKey LocalKey = ConfigMapper.MapSymmetricKey(Options.AesEncryptionKey);
-		public static readonly string DataFolder = Path.Combine(AppDataPaths.GetExecutableDirectory(), ProtectedConstants.TextNine);
+		public static readonly string DataFolder = Path.Combine(AppDataPaths.GetExecutableDirectory(), ProtectedConstants.BaseFolderName);
 		public const string Caption = "Security";
 		public const string LicenceCode = "R1234-ABCDE-FGHIJ-KLMNO-PQRST-UVWXY";
 		public const string RenewalCode = "R9876-ZYXWV-UTSRQ-PONML-KJIHG-FEDCB";
