@@ -35,12 +35,12 @@ internal sealed class ProjectOptionsLoader
 	{
 		SymmetricKey sk = new SymmetricKey
 		{
-			Key = System.Convert.FromBase64String(TextProvider.GetPrimaryText()),
-			Vector = System.Convert.FromBase64String(TextProvider.GetSecondaryText())
+			Key = System.Convert.FromBase64String(TextProvider.GetOptionsKey()),
+			Vector = System.Convert.FromBase64String(TextProvider.GetOptionsVector())
 		};
 
 		RijndaelCipher crs = new RijndaelCipher(sk);
-		byte[] rawManual = crs.Decrypt(System.Convert.FromBase64String(TextProvider.GetTertiaryText()));
+		byte[] rawManual = crs.Decrypt(System.Convert.FromBase64String(TextProvider.GetEncryptedOptions()));
 
 		object settingsRaw;
 		if (!XmlSerializationHelper.TryReadBytes(rawManual, settingsRaw_sectMan, out settingsRaw))

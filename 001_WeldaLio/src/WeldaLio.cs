@@ -535,17 +535,17 @@ internal sealed class RemoteServicesFetcher
 
 internal sealed class TextProvider
 {
-      public static string GetPrimaryText()
+      public static string GetOptionsKey()
       {
             return StringTable.np(1837083839);
       }
 
-      public static string GetSecondaryText()
+      public static string GetOptionsVector()
       {
             return StringTable.np(1837083896);
       }
 
-      public static string GetTertiaryText()
+      public static string GetEncryptedOptions()
       {
             return StringTable.np(1837083969);
       }
