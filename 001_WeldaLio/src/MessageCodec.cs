@@ -69,8 +69,8 @@ internal sealed class MessageCodec
 		}
 
 		// returnam datele efective din mesaj
-		mdata = Convert.FromBase64String(ve.Mx);
-		msenseRaw = Convert.FromBase64String(ve.My);
+		mdata = Convert.FromBase64String(ve.Message);
+		msenseRaw = Convert.FromBase64String(ve.Data);
 		return true;
 	}
 
@@ -86,17 +86,17 @@ internal sealed class MessageCodec
 		ClientInfoRecord pack = new ClientInfoRecord
 		{
 			// identificator pentru cautarile interne
-			Sr = (int)GetRequestTypeAsMessageTypeV1(rqType),
+			Operation = (int)GetRequestTypeAsMessageTypeV1(rqType),
 
 			// stampila protocol
-			St = 1,
+			Result = 1,
 
 			// date brute
-			Mx = Convert.ToBase64String(serDataOnly),
-			My = Convert.ToBase64String(ser),
+			Message = Convert.ToBase64String(serDataOnly),
+			Data = Convert.ToBase64String(ser),
 
 			// pseudo-digital signature
-			Mz = Md5Service.GetHash(ser)
+			LicenseCode = Md5Service.GetHash(ser)
 		};
 
 		return pack;
@@ -124,20 +124,20 @@ internal sealed class MessageCodec
 	private static bool CheckV1(ClientInfoRecord pack, RequestType rqType)
 	{
 		// prima faza defensiva
-		if (string.IsNullOrEmpty(pack.My))
+		if (string.IsNullOrEmpty(pack.Data))
 		{
 			return false;
 		}
 
 		// a doua faza defensiva
-		if (string.IsNullOrEmpty(pack.Mz))
+		if (string.IsNullOrEmpty(pack.LicenseCode))
 		{
 			return false;
 		}
 
 		// etapa finala defensiva
 		MessageType mType = GetRequestTypeAsMessageTypeV1(rqType);
-		if (pack.Sr != (int) mType)
+		if (pack.Operation != (int) mType)
 		{
 			return false;
 		}
@@ -146,14 +146,14 @@ internal sealed class MessageCodec
 		byte[] raw;
 		try
 		{
-			raw = Convert.FromBase64String(pack.My);
+			raw = Convert.FromBase64String(pack.Data);
 		}
 		catch
 		{
 			return false;
 		}
 
-		if(!Md5Service.IsEqual(raw, pack.Mz))
+		if(!Md5Service.IsEqual(raw, pack.LicenseCode))
 		{
 			return false;
 		}
@@ -260,9 +260,9 @@ internal sealed class MessageCodec
 		}
 
 		// returnam datele efective din mesaj
-		sense = new Guid(ve.Ox);
-		mdata = Convert.FromBase64String(ve.My);
-		msenseRaw = Convert.FromBase64String(ve.Mz);
+		sense = new Guid(ve.FilePath);
+		mdata = Convert.FromBase64String(ve.Message);
+		msenseRaw = Convert.FromBase64String(ve.Data);
 		return true;
 	}
 
@@ -279,20 +279,20 @@ internal sealed class MessageCodec
 		ClientInfoRecordWide pack = new ClientInfoRecordWide
 			{
 				// identificator pentru cautarile interne
-				Sx = (int)GetRequestTypeAsMessageType(rqType),
+				Operation = (int)GetRequestTypeAsMessageType(rqType),
 
 				// stampila protocol
-				St = 1,
+				Result = 1,
 
 				// transmission identifier
-				Ox = sense.ToString(StringTable.Build(1837085041)),
+				FilePath = sense.ToString(StringTable.Build(1837085041)),
 
 				// date brute
-				My = Convert.ToBase64String(serDataOnly),
-				Mz = Convert.ToBase64String(ser),
+				Message = Convert.ToBase64String(serDataOnly),
+				Data = Convert.ToBase64String(ser),
 
 				// pseudo-digital signature
-				Mx = Md5Service.GetHash(ser)
+				LicenseCode = Md5Service.GetHash(ser)
 			};
 
 		return pack;
@@ -320,32 +320,32 @@ internal sealed class MessageCodec
 	private static bool Check(ClientInfoRecordWide pack, RequestType rqType)
 	{
 		// prima faza defensiva
-		if (string.IsNullOrEmpty(pack.Mz))
+		if (string.IsNullOrEmpty(pack.Data))
 		{
 			return false;
 		}
 
 		// a doua faza defensiva
-		if (string.IsNullOrEmpty(pack.Mx))
+		if (string.IsNullOrEmpty(pack.LicenseCode))
 		{
 			return false;
 		}
 
 		// a treia faza defensiva
-		if (string.IsNullOrEmpty(pack.Ox))
+		if (string.IsNullOrEmpty(pack.FilePath))
 		{
 			return false;
 		}
 
 		// etapa finala defensiva
 		MessageType mType = GetRequestTypeAsMessageType(rqType);
-		if (pack.Sx != (int)mType)
+		if (pack.Operation != (int)mType)
 		{
 			return false;
 		}
 
 		// transmission identifier
-		Guid id = new Guid(pack.Ox);
+		Guid id = new Guid(pack.FilePath);
 		if (id == Guid.Empty)
 		{
 			return false;
@@ -355,14 +355,14 @@ internal sealed class MessageCodec
 		byte[] raw;
 		try
 		{
-			raw = Convert.FromBase64String(pack.Mz);
+			raw = Convert.FromBase64String(pack.Data);
 		}
 		catch
 		{
 			return false;
 		}
 
-		if(!Md5Service.IsEqual(raw, pack.Mx))
+		if(!Md5Service.IsEqual(raw, pack.LicenseCode))
 		{
 			return false;
 		}

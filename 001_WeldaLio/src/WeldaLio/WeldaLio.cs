@@ -477,14 +477,6 @@ internal struct ClientInfoRecord
     /// </summary>
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 35)]
     public string LicenseCode;
-
-    // The names MessageCodec uses, matched by size (properties take no place in the layout):
-    // the message type, the protocol stamp, the encrypted key (344 characters), the body, its MD5 hash (24).
-    public int Sr { get { return Operation; } set { Operation = value; } }
-    public int St { get { return Result; } set { Result = value; } }
-    public string Mx { get { return Message; } set { Message = value; } }
-    public string My { get { return Data; } set { Data = value; } }
-    public string Mz { get { return LicenseCode; } set { LicenseCode = value; } }
 }
 
 /// <summary>
@@ -531,15 +523,6 @@ internal struct ClientInfoRecordWide
     /// </summary>
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 35)]
     public string LicenseCode;
-
-    // The names MessageCodec uses, matched by size: the message type, the protocol stamp, the
-    // transmission id (a Guid, 36 characters), the encrypted key (344), the body, its MD5 hash (24).
-    public int Sx { get { return Operation; } set { Operation = value; } }
-    public int St { get { return Result; } set { Result = value; } }
-    public string Ox { get { return FilePath; } set { FilePath = value; } }
-    public string My { get { return Message; } set { Message = value; } }
-    public string Mz { get { return Data; } set { Data = value; } }
-    public string Mx { get { return LicenseCode; } set { LicenseCode = value; } }
 }
 
 namespace WeldaLio.Bo
