@@ -7,27 +7,27 @@ using Microsoft.Win32;
 /// </summary>
 internal static class ActivationRegistry
 {
-    private static string Definuscate(Guid key)
+    private static string ToValueName(Guid key)
     {
         // "N" gives 32 hex digits with no hyphens; it is used as the value name.
         return key.ToString("N");
     }
 
-    private static string Definuscate(string value)
+    private static string Encode(string value)
     {
-        // Stored as Base64 of the ANSI bytes. Offuscate reverses this and throws on input that is
+        // Stored as Base64 of the ANSI bytes. Decode reverses this and throws on input that is
         // not Base64.
         return Convert.ToBase64String(Encoding.Default.GetBytes(value));
     }
 
-    private static string Offuscate(string value)
+    private static string Decode(string value)
     {
         return Encoding.Default.GetString(Convert.FromBase64String(value));
     }
 
     public static bool SaveValue(Guid componentId, string activationRevocationKey)
     {
-        return RegistryHelper.WriteRegistryValue(Registry.CurrentUser, StringTable.np(1837085049), Definuscate(componentId), Definuscate(activationRevocationKey));
+        return RegistryHelper.WriteRegistryValue(Registry.CurrentUser, StringTable.np(1837085049), ToValueName(componentId), Encode(activationRevocationKey));
     }
 
     public static bool LoadValue(Guid componentId, out string activationRevocationKey)
@@ -35,12 +35,12 @@ internal static class ActivationRegistry
         activationRevocationKey = string.Empty;
 
         string value;
-        if (!RegistryHelper.ReadRegistryValue(Registry.CurrentUser, StringTable.np(1837085049), Definuscate(componentId), out value))
+        if (!RegistryHelper.ReadRegistryValue(Registry.CurrentUser, StringTable.np(1837085049), ToValueName(componentId), out value))
         {
             return false;
         }
 
-        activationRevocationKey = Offuscate(value);
+        activationRevocationKey = Decode(value);
 
         return true;
     }
