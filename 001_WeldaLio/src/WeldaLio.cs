@@ -61,7 +61,7 @@ internal sealed class ProductUpdatesChecker
                         newInitialLocalProductUpdates.Message = string.Format
                         (
                               StringTable.np(1837085903),
-                              (object)WeldaLio.Services.DateFormat.GetDateString(localProductUpdates.NextAllowedCheckUtc)
+                              WeldaLio.Services.DateFormat.GetDateString(localProductUpdates.NextAllowedCheckUtc)
                         );
                         return newInitialLocalProductUpdates;
                   }
