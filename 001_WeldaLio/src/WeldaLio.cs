@@ -98,8 +98,7 @@ internal sealed class ProductUpdatesChecker
 
             // The stored copy holds the unfiltered list, and the caller receives a filtered copy,
             // so later reads can filter afresh.
-            LocalProductUpdates filteredLocalProductUpdates = this.CopyUpdates(localProductUpdates);
-            return filteredLocalProductUpdates;
+            return this.CopyUpdates(localProductUpdates);
       }
 
       /// <summary>
@@ -631,8 +630,7 @@ internal sealed class LicenseRegistrar
             SymmetricKey requestBodyAesKey = cipher.GetKey();
             byte[] requestBodyBytes = RequestSerializer.SerializeRequest(RequestType.Registration, request, requestBodyAesKey);
             byte[] serverAesKeyEncrypted = SymmetricKeySerializer.EncryptKey(requestBodyAesKey, serverRsaPublicKey);
-            byte[] payloadBytesEncrypted = MessageCodec.EncodeRequest(RequestType.Registration, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
-            return payloadBytesEncrypted;
+            return MessageCodec.EncodeRequest(RequestType.Registration, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
       }
 
       /// <summary>
@@ -771,8 +769,7 @@ internal sealed class LicenseValidator
                   localRegistrationStore.SaveRegistration(aesKey, persistentRegistrationLocal);
             }
 
-            LocalLicenseValidation localLicenseValidationInfo = this.ToLocalLicenseValidation(licenseValidationResponse);
-            return localLicenseValidationInfo;
+            return this.ToLocalLicenseValidation(licenseValidationResponse);
       }
 
       private LocalLicenseValidation ToLocalLicenseValidation(LicenseValidationResponse response)
@@ -831,8 +828,7 @@ internal sealed class LicenseRenewer
                   return null;
             }
             RenewalResponse renewalResponse = (RenewalResponse)responseObject;
-            LocalRenewal localRenewalInfo = this.ToLocalRenewal(renewalResponse);
-            return localRenewalInfo;
+            return this.ToLocalRenewal(renewalResponse);
       }
 
       public byte[] BuildRenewalRequest(string licenseCode, string renewalCode)
@@ -863,8 +859,7 @@ internal sealed class LicenseRenewer
             SymmetricKey requestBodyAesKey = cipher.GetKey();
             byte[] requestBodyBytes = RequestSerializer.SerializeRequest(RequestType.Renewal, request, requestBodyAesKey);
             byte[] serverAesKeyEncrypted = SymmetricKeySerializer.EncryptKey(requestBodyAesKey, serverRsaPublicKey);
-            byte[] payloadBytesEncrypted = MessageCodec.EncodeRequest(RequestType.Renewal, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
-            return payloadBytesEncrypted;
+            return MessageCodec.EncodeRequest(RequestType.Renewal, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
       }
 
       public LocalRenewal RegisterRenewalFromBytes(byte[] responseBytesEncrypted)
@@ -970,8 +965,7 @@ internal sealed class LicenseUnbinder
                   return null;
             }
             UnbindHardwareResponse unbindHardwareResponse = (UnbindHardwareResponse)responseObject;
-            LocalUnbindHardware localUnbindHardwareInfo = this.ToLocalUnbindHardware(unbindHardwareResponse);
-            return localUnbindHardwareInfo;
+            return this.ToLocalUnbindHardware(unbindHardwareResponse);
       }
 
       private LocalUnbindHardware ToLocalUnbindHardware

@@ -719,14 +719,12 @@ internal sealed class MessageQueueTask : BackgroundTask
     private string _getMsg()
     {
         string msg;
-        string res;
         lock (_msgs)
         {
             msg = _msgs[0];
             _msgs.RemoveAt(0);
-            res = msg;
         }
-        return res;
+        return msg;
     }
 
     /// <summary>
