@@ -19,16 +19,13 @@ internal sealed class ConfigMapper
     /// <param name="RemoteServices"></param>
     public static WeldaLio.Bo.Core.RemoteServices MapRemoteServices(WeldaLio.Bo.PluginsXml.RemoteServices RemoteServices)
     {
-        WeldaLio.Bo.Core.RemoteServices objTransform;
-
         // The source and both of its arrays must be non-null, because the mapping helpers iterate
         // them directly.
-        objTransform = new WeldaLio.Bo.Core.RemoteServices
+        return new WeldaLio.Bo.Core.RemoteServices
         {
             LicenseServers = ConfigMapper.MapLicenseServers(RemoteServices.LicenseServers),
             LicenseServices = ConfigMapper.MapLicenseServices(RemoteServices.LicenseServices)
         };
-        return objTransform;
     }
 
     /// <summary>
@@ -36,12 +33,11 @@ internal sealed class ConfigMapper
     /// </summary>
     public static WeldaLio.Bo.Core.LicenseService[] MapLicenseServices(WeldaLio.Bo.PluginsXml.LicenseService[] arrays)
     {
-        WeldaLio.Bo.Core.LicenseService item;
         var collection = new System.Collections.Generic.List<WeldaLio.Bo.Core.LicenseService>();
 
         foreach (var value in arrays)
         {
-            collection.Add(item = new WeldaLio.Bo.Core.LicenseService
+            collection.Add(new WeldaLio.Bo.Core.LicenseService
             {
                 RelativeUrl = value.RelativeUrl,
                 Version = value.Version
@@ -56,12 +52,11 @@ internal sealed class ConfigMapper
     /// </summary>
     public static WeldaLio.Bo.Core.LicenseServer[] MapLicenseServers(WeldaLio.Bo.PluginsXml.LicenseServer[] arrays)
     {
-        WeldaLio.Bo.Core.LicenseServer item;
         var collection = new System.Collections.Generic.List<WeldaLio.Bo.Core.LicenseServer>();
 
         foreach (var value in arrays)
         {
-            collection.Add(item = new WeldaLio.Bo.Core.LicenseServer
+            collection.Add(new WeldaLio.Bo.Core.LicenseServer
             {
                 Host = value.Host,
                 Version = value.Version
@@ -76,14 +71,11 @@ internal sealed class ConfigMapper
     /// </summary>
     public static WeldaLio.Bo.Core.SymmetricKey MapSymmetricKey(WeldaLio.Bo.PluginsXml.SymmetricKey Transform)
     {
-        WeldaLio.Bo.Core.SymmetricKey objTransform;
-
-        objTransform = new WeldaLio.Bo.Core.SymmetricKey
+        return new WeldaLio.Bo.Core.SymmetricKey
         {
             Key = Transform.Key,
             Vector = Transform.Vector
         };
-        return objTransform;
     }
 
     /// <summary>
@@ -91,13 +83,10 @@ internal sealed class ConfigMapper
     /// </summary>
     public static WeldaLio.Bo.Core.RsaPublicKey MapRsaPublicKey(WeldaLio.Bo.PluginsXml.RsaPublicKey TransformWeb)
     {
-        WeldaLio.Bo.Core.RsaPublicKey objTransform;
-
-        objTransform = new WeldaLio.Bo.Core.RsaPublicKey
+        return new WeldaLio.Bo.Core.RsaPublicKey
         {
             Exponent = TransformWeb.Exponent,
             Modulus = TransformWeb.Modulus
         };
-        return objTransform;
     }
 }
