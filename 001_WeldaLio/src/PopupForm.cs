@@ -315,7 +315,7 @@ internal sealed partial class PopupForm : Form {
     /// false for unknown ids and for failed request creation. On a failed save the user therefore
     /// sees the ShowMessage text and then the event name from the caller.
     /// </summary>
-    private bool evenTrapping(WebBrowser browser, EventId id, string url) {
+    private bool handleEvent(WebBrowser browser, EventId id, string url) {
         if (browser == null || browser.Document == null) {
             return false;
         }
@@ -453,7 +453,7 @@ internal sealed partial class PopupForm : Form {
                     return false;
                 }
                 // The code is stored only after the request file was created. Registration pages
-                // read it back in fillInGivenCompanyName to prefill the field.
+                // read it back in fillInSavedLicenseCode to prefill the field.
                 saveProtectionTrialRegistrationText(licenseCodeToBeSaved);
                 return true;
             case EventId.ID_SAVE_RENEWAL_CERTIFICATE:
@@ -797,7 +797,7 @@ internal sealed partial class PopupForm : Form {
         if (id == EventId.None) {
             return;
         }
-        var trap = evenTrapping(browser, id, url);
+        var trap = handleEvent(browser, id, url);
         //If returned true, stop navigation
         if (trap) {
             e.Cancel = true;
@@ -819,7 +819,7 @@ internal sealed partial class PopupForm : Form {
             case PopupType.TrialRegistrationByEmail:
             case PopupType.RetailRegistrationDirectly:
             case PopupType.RetailRegistrationByEmail:
-                fillInGivenCompanyName(browser);
+                fillInSavedLicenseCode(browser);
                 break;
         }
         hidePageSpecificButtons(browser);
@@ -829,7 +829,7 @@ internal sealed partial class PopupForm : Form {
     /// Puts the value saved under the project id into the license-code field. Nothing happens if no
     /// value is stored.
     /// </summary>
-    private void fillInGivenCompanyName(WebBrowser browser) {
+    private void fillInSavedLicenseCode(WebBrowser browser) {
         if (browser.Document == null) {
             return;
         }
