@@ -11,21 +11,21 @@ using ProjectOptionsManualProtection = WeldaLio.Bo.PluginsXml.ProjectOptionsManu
 
 internal sealed class ProtectedStrings
 {
-      public static string TextOne = StringTable.np(1837084188);
+      public static string ConnectionsFileName = StringTable.np(1837084188);
 
-      public static string TextTwo = StringTable.np(1837084261);
+      public static string ActivationFileName = StringTable.np(1837084261);
 
-      public static string TextThree = StringTable.np(1837084334);
+      public static string RegistrationFileName = StringTable.np(1837084334);
 
-      public static string TextFour = StringTable.np(1837084407);
+      public static string LicenseValidationFileName = StringTable.np(1837084407);
 
-      public static string TextFive = StringTable.np(1837084464);
+      public static string ProductUpdatesFileName = StringTable.np(1837084464);
 
-      public static string TextSix = StringTable.np(1837084537);
+      public static string RegistrationKeyFileName = StringTable.np(1837084537);
 
-      public static string TextSeven = StringTable.np(1837084610);
+      public static string ActivationKeyFileName = StringTable.np(1837084610);
 
-      public static string TextEight = StringTable.np(1837083659);
+      public static string RenewalKeyFileName = StringTable.np(1837083659);
 }
 
 internal sealed class ProductUpdatesChecker
@@ -61,7 +61,7 @@ internal sealed class ProductUpdatesChecker
                         newInitialLocalProductUpdates.Message = string.Format
                         (
                               StringTable.np(1837085903),
-                              (object)WeldaLio.Services.DateFormat.GetDateString(localProductUpdates.NextAllowedCheckUtc)
+                              WeldaLio.Services.DateFormat.GetDateString(localProductUpdates.NextAllowedCheckUtc)
                         );
                         return newInitialLocalProductUpdates;
                   }
@@ -98,8 +98,7 @@ internal sealed class ProductUpdatesChecker
 
             // The stored copy holds the unfiltered list, and the caller receives a filtered copy,
             // so later reads can filter afresh.
-            LocalProductUpdates filteredLocalProductUpdates = this.CopyUpdates(localProductUpdates);
-            return filteredLocalProductUpdates;
+            return this.CopyUpdates(localProductUpdates);
       }
 
       /// <summary>
@@ -402,20 +401,20 @@ internal static class ProtectedConstants
 {
       public sealed class LookupConstants
       {
-            public static string InnerTextOne = StringTable.np(1837083732);
+            public static string DataFolderName = StringTable.np(1837083732);
 
-            public static string InnerTextTwo = StringTable.np(1837083751);
+            public static string ProjectsFolderName = StringTable.np(1837083751);
 
-            public static string InnerTextThree = StringTable.np(1837083755);
+            public static string WindowSettingsFolderName = StringTable.np(1837083755);
 
             public static string InnerTextFour = StringTable.np(1837083772);
 
-            public static string InnerTextFive = StringTable.np(1837083791);
+            public static string LanguagesFolderName = StringTable.np(1837083791);
       }
 
-      public static string TextNine = StringTable.np(1837083807);
+      public static string BaseFolderName = StringTable.np(1837083807);
 
-      public static string TextTen = StringTable.np(1837083819);
+      public static string VersionFolderFormat = StringTable.np(1837083819);
 }
 
 internal sealed class RemoteServicesFetcher
@@ -535,17 +534,17 @@ internal sealed class RemoteServicesFetcher
 
 internal sealed class TextProvider
 {
-      public static string GetPrimaryText()
+      public static string GetOptionsKey()
       {
             return StringTable.np(1837083839);
       }
 
-      public static string GetSecondaryText()
+      public static string GetOptionsVector()
       {
             return StringTable.np(1837083896);
       }
 
-      public static string GetTertiaryText()
+      public static string GetEncryptedOptions()
       {
             return StringTable.np(1837083969);
       }
@@ -625,14 +624,13 @@ internal sealed class LicenseRegistrar
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
             // The store name given here must match the one used in RegisterFromBytes, or the saved
             // key cannot be found when the offline response is loaded.
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextSix);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RegistrationKeyFileName);
             localRsaKeyStore.SaveRsaKey(aesKey, new LocalRsaKey(clientKey, currentPlatformBindings));
             RijndaelCipher cipher = new RijndaelCipher();
             SymmetricKey requestBodyAesKey = cipher.GetKey();
             byte[] requestBodyBytes = RequestSerializer.SerializeRequest(RequestType.Registration, request, requestBodyAesKey);
             byte[] serverAesKeyEncrypted = SymmetricKeySerializer.EncryptKey(requestBodyAesKey, serverRsaPublicKey);
-            byte[] payloadBytesEncrypted = MessageCodec.EncodeRequest(RequestType.Registration, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
-            return payloadBytesEncrypted;
+            return MessageCodec.EncodeRequest(RequestType.Registration, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
       }
 
       /// <summary>
@@ -656,7 +654,7 @@ internal sealed class LicenseRegistrar
             PlatformBindingsBuilder platformBindingsService = new PlatformBindingsBuilder();
             PlatformBindings currentPlatformBindings = platformBindingsService.GetBindings(this.projectOptions.PlatformType);
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextSix);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RegistrationKeyFileName);
             // Without a key saved by BuildRegistrationRequest on this machine no offline response
             // can be decrypted, so the result is null.
             if (!localRsaKeyStore.FileExists())
@@ -771,8 +769,7 @@ internal sealed class LicenseValidator
                   localRegistrationStore.SaveRegistration(aesKey, persistentRegistrationLocal);
             }
 
-            LocalLicenseValidation localLicenseValidationInfo = this.ToLocalLicenseValidation(licenseValidationResponse);
-            return localLicenseValidationInfo;
+            return this.ToLocalLicenseValidation(licenseValidationResponse);
       }
 
       private LocalLicenseValidation ToLocalLicenseValidation(LicenseValidationResponse response)
@@ -831,8 +828,7 @@ internal sealed class LicenseRenewer
                   return null;
             }
             RenewalResponse renewalResponse = (RenewalResponse)responseObject;
-            LocalRenewal localRenewalInfo = this.ToLocalRenewal(renewalResponse);
-            return localRenewalInfo;
+            return this.ToLocalRenewal(renewalResponse);
       }
 
       public byte[] BuildRenewalRequest(string licenseCode, string renewalCode)
@@ -857,14 +853,13 @@ internal sealed class LicenseRenewer
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
             // Renewal keeps its pending key under its own store name, apart from registration, so
             // an offline registration and an offline renewal can be pending at the same time.
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextEight);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RenewalKeyFileName);
             localRsaKeyStore.SaveRsaKey(aesKey, new LocalRsaKey(clientKey, currentPlatformBindings));
             RijndaelCipher cipher = new RijndaelCipher();
             SymmetricKey requestBodyAesKey = cipher.GetKey();
             byte[] requestBodyBytes = RequestSerializer.SerializeRequest(RequestType.Renewal, request, requestBodyAesKey);
             byte[] serverAesKeyEncrypted = SymmetricKeySerializer.EncryptKey(requestBodyAesKey, serverRsaPublicKey);
-            byte[] payloadBytesEncrypted = MessageCodec.EncodeRequest(RequestType.Renewal, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
-            return payloadBytesEncrypted;
+            return MessageCodec.EncodeRequest(RequestType.Renewal, serverAesKeyEncrypted, requestBodyBytes, this.projectOptions.Version);
       }
 
       public LocalRenewal RegisterRenewalFromBytes(byte[] responseBytesEncrypted)
@@ -884,7 +879,7 @@ internal sealed class LicenseRenewer
             PlatformBindingsBuilder platformBindingsService = new PlatformBindingsBuilder();
             PlatformBindings currentPlatformBindings = platformBindingsService.GetBindings(this.projectOptions.PlatformType);
             SymmetricKey aesKey = ConfigMapper.MapSymmetricKey(this.projectOptions.AesEncryptionKey);
-            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.TextEight);
+            LocalRsaKeyStore localRsaKeyStore = new LocalRsaKeyStore(this.projectOptions.PlatformType, this.projectOptions.Version, ProtectedStrings.RenewalKeyFileName);
             if (!localRsaKeyStore.FileExists())
             {
                   return null;
@@ -970,8 +965,7 @@ internal sealed class LicenseUnbinder
                   return null;
             }
             UnbindHardwareResponse unbindHardwareResponse = (UnbindHardwareResponse)responseObject;
-            LocalUnbindHardware localUnbindHardwareInfo = this.ToLocalUnbindHardware(unbindHardwareResponse);
-            return localUnbindHardwareInfo;
+            return this.ToLocalUnbindHardware(unbindHardwareResponse);
       }
 
       private LocalUnbindHardware ToLocalUnbindHardware
