@@ -16,7 +16,7 @@ namespace Security.Tests.Licence {
 		static string Temp(string name) { return Path.Combine(Path.GetTempPath(), name + Guid.NewGuid().ToString("N")); }
 		static void Delete(string path) { if (File.Exists(path)) File.Delete(path); }
 
-		// 1. Load and startup: a stored activation and registration load only against this
+		// Load and startup: a stored activation and registration load only against this
 		// machine's bindings (drive serial through the kernel32 stand-in); the activation counts a
 		// launch. The stored records here are refusals: none of them passes the licence check.
 		[Theory]
@@ -59,7 +59,7 @@ namespace Security.Tests.Licence {
 			}
 		}
 
-		// 2. Status without a licence or a trial.
+		// Status without a licence or a trial.
 		[Fact]
 		public void StatusAnswersFromTheLoadedStateAndTheOptions() {
 			Assert.False(AlmelixClient.IsSoftwareRegistered());
@@ -86,7 +86,7 @@ namespace Security.Tests.Licence {
 			Assert.Equal(Options.Date, AlmelixClient.GetProtectionDate());
 		}
 
-		// 3. Online requests reach the licence server stand-in, which refuses them: each shows its
+		// Online requests reach the licence server stand-in, which refuses them: each shows its
 		// message (closed here) and answers its "cannot" code. Deregistration needs a stored
 		// registration: a refused one is stored.
 		[Theory]
@@ -132,7 +132,7 @@ namespace Security.Tests.Licence {
 			}
 		}
 
-		// 3. Codes are checked before any request: the renewal code first, then the licence code.
+		// Codes are checked before any request: the renewal code first, then the licence code.
 		[Theory]
 		[InlineData("register", "R-short", null, (int)ClientRegistrationResponseCode.WrongLicenseCode)]
 		[InlineData("renew", "R-short", LicenceCode, (int)ClientRenewalResponseCode.WrongRenewalCode)]
@@ -148,7 +148,7 @@ namespace Security.Tests.Licence {
 			Assert.Equal(requests, fixture.Server.Requests);
 		}
 
-		// 3. Without a stored activation or registration there is nothing to remove, and no request.
+		// Without a stored activation or registration there is nothing to remove, and no request.
 		[Fact]
 		public void DeactivationAndDeregistrationWithoutStoredStateSaySo() {
 			int requests = fixture.Server.Requests;
@@ -157,7 +157,7 @@ namespace Security.Tests.Licence {
 			Assert.Equal(requests, fixture.Server.Requests);
 		}
 
-		// 4. Offline: the request file is written and the pending key kept for this machine, to read
+		// Offline: the request file is written and the pending key kept for this machine, to read
 		// the answer with; a missing file or one that is not an answer is refused.
 		[Theory]
 		[InlineData("activation")]
@@ -195,7 +195,7 @@ namespace Security.Tests.Licence {
 			}
 		}
 
-		// 6. Without the product's popups package no window opens, its working folder is removed,
+		// Without the product's popups package no window opens, its working folder is removed,
 		// and the program goes on.
 		[Fact]
 		public void PopupsWithoutTheirPackageOpenNoWindow() {

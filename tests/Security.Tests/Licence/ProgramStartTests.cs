@@ -5,7 +5,7 @@ using Xunit;
 using static Security.Tests.Licence.LicenceFixture;
 
 namespace Security.Tests.Licence {
-	// 5. The program's start, run as the README runs it: the licence startup, then the XAF part;
+	// The program's start, run as the README runs it: the licence startup, then the XAF part;
 	// a licence command is answered and ends the program before the XAF part.
 	[Collection("Licence")]
 	public class ProgramStartTests {
