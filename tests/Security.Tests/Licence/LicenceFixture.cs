@@ -29,7 +29,7 @@ namespace Security.Tests.Licence {
 		public LicenceFixture() {
 			if (Directory.Exists(DataFolder))
 				Directory.Delete(DataFolder, true);
-			Server = new RefusingLicenseServer(Options.RemoteServices.LicenseServers[0].Host + "/");
+			Server = new RefusingLicenseServer(Options.RemoteServices.LicenseServers[0].Host);
 			AlmelixClient.Load();
 			AlmelixClient.Init();
 		}
